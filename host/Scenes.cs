@@ -9,6 +9,7 @@ namespace Host
 		{
 			Engine.Scenes["FirstScene"] = FirstScene;
 			Engine.Scenes["MainMenu"] = MainMenu;
+			Engine.Scenes["Game"] = Game;
 		}
 
 		static void FirstScene()
@@ -56,6 +57,46 @@ namespace Host
 			b.Script<MultiplayerPopUp>("MultiplayerPopUp_GO");
 			b.Script<HandAnimation>("HandAnimation_GO");
 			b.Script<Multiplayer>("Multiplayer_GO");
+			b.Wire();
+		}
+	
+		static void Game()
+		{
+			var b = new SceneBuilder();
+			foreach (var (field, message) in new[] {
+				("DiceBtn_GO", "diceButtonPressed"), ("PauseBtn_GO", "pauseButtonPressed"), ("MainMenuBtn_GO", "mainMenuButtonPressed"),
+				("PlayBtn_GO", "playButtonPressed"), ("SoundOnBtn_GO", "SoundButtonPressed"), ("SoundOffBtn_GO", "SoundButtonPressed"),
+				("YesBtn_GO", "yesButtonPressed") })
+				b.Buttons[field] = message;
+			b.Alias["resultTitle_GO"] = "Title_GO";
+			b.Alias["resultWin_GO"] = "WinTF_GO";
+			b.EventButtons.Add("Tile_Button_GO");
+			foreach (var field in "Tile_1_GO Tile_2_GO Tile_3_GO Tile_4_GO Tile_5_GO Tile_Button_GO Tile_End_GO".Split(' ')) b.PerInstance.Add(field);
+			b.Hidden("PauseScreen_GO@30 PauseScreenBg_GO ResultScreen_GO ResultScreenBg_GO");
+			b.Parents("PauseScreen_GO: MainMenuBtn_GO PlayBtn_GO SoundOnBtn_GO SoundOffBtn_GO;"
+				+ "ResultScreen_GO: Title_GO WinTF_GO Player_GO PlayerEyes_GO YesBtn_GO Shadow_GO");
+			b.Script<Game>("GameScript_GO");
+			for (var i = 1; i <= 4; i++)
+			{
+				b.Alias["Player_" + i] = "Player_" + i + "_GO";
+				b.PerInstance.Add("Pawn_" + i + "_Character_GO");
+				b.PerInstance.Add("Pawn_" + i + "_CharacterEyes_GO");
+				b.Parents($"Player_{i}_Holder_GO: Player_{i}_Pawn_GO Player_{i}_TextData_GO Player_{i}_Pawn_PlayerEyes_GO Player_{i}_Pawn_CPU_Eyes_GO");
+				var seat = "Player_" + i + "_GO";
+				b.Script<Player_MovePawn>(seat, seat).playerN = i;
+				var pawns = b.Script<PawnsAnimation>(seat, seat);
+				typeof(PawnsAnimation).GetField("Player_" + i + "_Active").SetValue(pawns, true);
+				for (var n = 1; n <= 4; n++)
+					b.Parents($"{seat}.Pawn_{n}_Character_GO: {seat}.Pawn_{n}_CharacterEyes_GO");
+			}
+			b.Script<Pawn_1_BlackPath>("Pawn_1_BlackPath_GO", "Pawn_1_BlackPath_GO");
+			b.Script<Pawn_2_BlackPath>("Pawn_2_BlackPath_GO", "Pawn_2_BlackPath_GO");
+			b.Script<Pawn_3_BlackPath>("Pawn_3_BlackPath_GO", "Pawn_3_BlackPath_GO");
+			b.Script<Pawn_4_BlackPath>("Pawn_4_BlackPath_GO", "Pawn_4_BlackPath_GO");
+			b.Script<PlayersPercentMove>("PlayersPercentMove_GO");
+			b.Script<Pause>("Pause_GO");
+			b.Script<Result>("Result_GO");
+			b.Script<InGameAllTextFields>("InGameAllTextFields_GO");
 			b.Wire();
 		}
 	}

@@ -75,7 +75,7 @@ namespace UnityEngine
 		/// and the frame goes on.</summary>
 		internal static bool Call(object target, string method, params object[] args)
 		{
-			var key = target.GetType().FullName + "." + method + "/" + args.Length;
+			var key = (target.GetType(), method, args.Length);
 			if (!methods.TryGetValue(key, out var m))
 			{
 				for (var t = target.GetType(); t != null && m == null; t = t.BaseType)
@@ -87,7 +87,7 @@ namespace UnityEngine
 			catch (TargetInvocationException e) { Say("exception " + e.InnerException.GetType().Name + " in " + target.GetType().Name + "." + method + ": " + e.InnerException.Message); }
 			return true;
 		}
-		static readonly Dictionary<string, MethodInfo> methods = new Dictionary<string, MethodInfo>();
+		static readonly Dictionary<(Type, string, int), MethodInfo> methods = new Dictionary<(Type, string, int), MethodInfo>();
 	}
 
 	public class Object
