@@ -37,8 +37,6 @@ namespace Host
 		public static void Launch(string scene)
 		{
 			Engine.Reset();
-			Language.EN = true;
-			Language.DE = Language.RU = Language.BG = false;
 			Scenes.Register();
 			Engine.Load(scene);
 			Engine.Frame(FrameTime);
