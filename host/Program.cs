@@ -3,6 +3,9 @@
 //   tap OBJECT   tap a tk2d button        key escape   press the back key
 //   wait SECONDS run frames for that long  screen       print the active objects
 //   prefs        print the PlayerPrefs
+//   peer join | peer ID leave | peer ID rpc METHOD ARGS | peer ID event CODE ARGS
+//                another online player (the Photon stand-in's peer) joins the room, leaves it,
+//                calls an RPC or raises an event; ARGS are whole numbers
 // Arguments: --scene NAME starts in that scene; --set KEY=VALUE and --set-int KEY=N write
 // PlayerPrefs before the start; --seed N seeds Random.
 using System;
@@ -37,6 +40,7 @@ namespace Host
 		public static void Launch(string scene)
 		{
 			Engine.Reset();
+			PhotonNetwork.Reset();
 			Scenes.Register();
 			Engine.Load(scene);
 			Engine.Frame(FrameTime);
@@ -67,6 +71,15 @@ namespace Host
 					break;
 				case "screen":
 					foreach (var go in Engine.Objects.Where(o => o.activeInHierarchy)) Engine.Say(Describe(go));
+					break;
+				case "peer":
+					var w = arg.Split(' ', StringSplitOptions.RemoveEmptyEntries);
+					var values = w.Skip(3).Select(v => (object)int.Parse(v)).ToArray();
+					if (w[0] == "join") PhotonNetwork.PeerJoins();
+					else if (w[1] == "leave") PhotonNetwork.PeerLeaves(int.Parse(w[0]));
+					else if (w[1] == "rpc") PhotonNetwork.PeerRpc(int.Parse(w[0]), w[2], values);
+					else if (w[1] == "event") PhotonNetwork.PeerEvent(int.Parse(w[0]), byte.Parse(w[2]), values);
+					Engine.Frame(FrameTime);
 					break;
 				case "prefs":
 					foreach (var pref in PlayerPrefs.All()) Engine.Say("pref " + pref);

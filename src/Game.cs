@@ -1,9 +1,11 @@
 using UnityEngine;
+using System.Collections.Generic;
 
 /// <summary>
 /// Runs the game scene: the turn order over the seated seats, the dice, the computer seats and
 /// the pause. The seats come from PlayerPrefs Player_1 to Player_4 (PLAYER, COMPUTER, INTERNET or
-/// NONE), as the menu wrote them.
+/// NONE), as the menu wrote them. Online, the local seat sends its rolls and moves to the others,
+/// and an INTERNET seat moves only on what arrives from its player.
 /// </summary>
 public class Game : MonoBehaviour {
 	
@@ -48,11 +50,33 @@ public class Game : MonoBehaviour {
 	private bool choosingB;
 	private bool diceEventB;
 	
+	/// <summary>
+	/// Online: the seat of each player, by Photon ID; the rolls and moves received and not yet
+	/// played; and what the active seat's player is awaited for (rollEvent or moveEvent, or 0).
+	/// </summary>
+	private Dictionary<int, int> seatOfPlayer = new Dictionary<int, int>();
+	private int[] seatOfPlace = new int[4] {1, 3, 2, 4};
+	private List<int[]> received = new List<int[]>();
+	private int awaited;
+	private const byte rollEvent = 1;
+	private const byte moveEvent = 2;
+	private string[] leftCaptions = new string[4] {"inGameGreenLeftGame", "inGamePurpleLeftGame", "inGameBlueLeftGame", "inGameRedLeftGam"};
+	
 	void Start () {
 		
 		multiplayerB = PlayerPrefs.GetString("LudoMultiplayer") == "true";
 		
-		dice = new System.Random(PlayerPrefs.GetInt("RandomValue"));
+		if(multiplayerB){
+			dice = new System.Random();
+			PhotonNetwork.OnEventCall += OnEvent;
+			
+			// Players are seated by their place in joining order, as the lobby laid them out.
+			var place = 0;
+			foreach(var player in PhotonNetwork.playerList)
+				seatOfPlayer[player.ID] = seatOfPlace[place++];
+		}else{
+			dice = new System.Random(PlayerPrefs.GetInt("RandomValue"));
+		}
 		
 		for(var n = 1; n <= 4; n++){
 			playerActivity[n - 1] = PlayerPrefs.GetString("Player_" + n);
@@ -103,14 +127,23 @@ public class Game : MonoBehaviour {
 	
 	/// <summary>
 	/// A human seat throws with the dice button; a computer seat throws by itself after a short
-	/// delay.
+	/// delay; the roll of any other seat comes from its player.
 	/// </summary>
 	void beginThrow(){
 		
 		if(playerActivity[activePlayer - 1] == "PLAYER")
 			setDiceEvent(true);
-		else if(playerActivity[activePlayer - 1] == "COMPUTER")
+		else if(isLocalComputer(activePlayer))
 			Invoke("rollDice", 0.5f);
+		else
+			awaited = rollEvent;
+	}
+	
+	/// <summary>
+	/// Online, a computer seat (one whose player left) is played by the master client.
+	/// </summary>
+	bool isLocalComputer(int n){
+		return playerActivity[n - 1] == "COMPUTER" && (!multiplayerB || PhotonNetwork.isMasterClient);
 	}
 	
 	void setDiceEvent(bool value){
@@ -131,9 +164,19 @@ public class Game : MonoBehaviour {
 	/// </summary>
 	void rollDice(){
 		
+		var value = dice.Next(1, 7);
+		
+		if(multiplayerB)
+			PhotonNetwork.RaiseEvent(rollEvent, new object[] {activePlayer, value}, true, null);
+		
+		applyRoll(value);
+	}
+	
+	void applyRoll(int value){
+		
 		inGameRollBonus_GO.SetActive(false);
 		
-		diceValue = dice.Next(1, 7);
+		diceValue = value;
 		throwsLeft--;
 		
 		Dice_GO.GetComponent<tk2dTextMesh>().text = diceValue.ToString();
@@ -142,11 +185,15 @@ public class Game : MonoBehaviour {
 		
 		var player = seat(activePlayer).GetComponent<Player_MovePawn>();
 		
-		if(player.showPaths(diceValue) > 0){
-			if(playerActivity[activePlayer - 1] == "COMPUTER")
+		var human = playerActivity[activePlayer - 1] == "PLAYER";
+		
+		if((human ? player.showPaths(diceValue) : player.movablePawns(diceValue)) > 0){
+			if(human)
+				choosingB = true;
+			else if(isLocalComputer(activePlayer))
 				Invoke("computerMove", 0.5f);
 			else
-				choosingB = true;
+				awaited = moveEvent;
 		}else if(!player.hasPawnOut() && throwsLeft > 0){
 			Invoke("beginThrow", 0.5f);
 		}else{
@@ -156,15 +203,95 @@ public class Game : MonoBehaviour {
 	
 	void computerMove(){
 		var player = seat(activePlayer).GetComponent<Player_MovePawn>();
-		player.activePawn(player.computerChoice());
+		var pawnN = player.computerChoice();
+		
+		if(multiplayerB)
+			PhotonNetwork.RaiseEvent(moveEvent, new object[] {activePlayer, pawnN}, true, null);
+		
+		player.activePawn(pawnN);
 	}
 	
 	/// <summary>
-	/// Called as a pawn starts to move: the choice is made.
+	/// Called as a pawn starts to move: the choice is made, and online a human's choice is sent.
 	/// </summary>
-	public void removeEvents(){
+	public void pawnChosen(int pawnN){
 		choosingB = false;
 		setDiceEvent(false);
+		
+		if(multiplayerB && playerActivity[activePlayer - 1] == "PLAYER")
+			PhotonNetwork.RaiseEvent(moveEvent, new object[] {activePlayer, pawnN}, true, null);
+	}
+	
+	/// <summary>
+	/// Keeps a roll or a move that arrives for a seat played elsewhere; an INTERNET seat takes them
+	/// from its own player only.
+	/// </summary>
+	void OnEvent(byte eventCode, object content, int senderId){
+		var data = (object[])content;
+		var n = (int)data[0];
+		
+		if(playerActivity[n - 1] == "PLAYER" || isLocalComputer(n))
+			return;
+		if(playerActivity[n - 1] == "INTERNET" && (!seatOfPlayer.ContainsKey(senderId) || seatOfPlayer[senderId] != n))
+			return;
+		
+		received.Add(new int[] {eventCode, n, (int)data[1]});
+	}
+	
+	/// <summary>
+	/// Plays what was received, in order, once the game awaits it.
+	/// </summary>
+	void Update(){
+		
+		if(awaited == 0 || received.Count == 0 || Time.timeScale == 0)
+			return;
+		
+		var next = received[0];
+		if(next[0] != awaited || next[1] != activePlayer)
+			return;
+		
+		received.RemoveAt(0);
+		awaited = 0;
+		
+		if(next[0] == rollEvent)
+			applyRoll(next[2]);
+		else
+			seat(activePlayer).GetComponent<Player_MovePawn>().activePawn(next[2]);
+	}
+	
+	/// <summary>
+	/// A player who leaves is announced, and the computer plays their seat: the master client rolls
+	/// and moves for it and sends what it plays.
+	/// </summary>
+	void OnPhotonPlayerDisconnected(PhotonPlayer otherPlayer){
+		
+		if(!multiplayerB || !seatOfPlayer.ContainsKey(otherPlayer.ID))
+			return;
+		
+		var n = seatOfPlayer[otherPlayer.ID];
+		
+		seat(n).GetComponent<Player_MovePawn>().playerLeftTheGameB = true;
+		seat(n).GetComponent<PawnsAnimation>().activeCustomAnimations(true);
+		playerActivity[n - 1] = "COMPUTER";
+		
+		inGamePlayerLeftGame_GO.SetActive(true);
+		inGamePlayerLeftGame_GO.GetComponent<tk2dTextMesh>().text = Language.GetDataS(leftCaptions[n - 1]);
+		inGamePlayerLeftGame_GO.GetComponent<tk2dTextMesh>().Commit();
+		Invoke("hideLeftCaption", 3f);
+		
+		// The seat awaited from a player who is gone, or from a master client who is gone, is
+		// played here if this is now the master client.
+		if(awaited != 0 && isLocalComputer(activePlayer)){
+			if(awaited == rollEvent)
+				Invoke("rollDice", 0.5f);
+			else
+				Invoke("computerMove", 0.5f);
+			awaited = 0;
+		}
+	}
+	
+	void hideLeftCaption(){
+		inGamePlayerLeftGame_GO.SetActive(false);
 	}
 	
 	/// <summary>
@@ -209,5 +336,6 @@ public class Game : MonoBehaviour {
 	}
 	
 	public void removePhotonEvents(){
+		PhotonNetwork.OnEventCall -= OnEvent;
 	}
 }

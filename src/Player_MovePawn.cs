@@ -139,13 +139,10 @@ public class Player_MovePawn : MonoBehaviour {
 	/// returns how many there are.
 	/// </summary>
 	public int showPaths(int dice){
-		diceValue = dice;
 		hidePaths();
-		var movable = 0;
 		for(var n = 1; n <= 4; n++){
 			if(!canMove(n, dice))
 				continue;
-			movable++;
 			if(n == 1){
 				var path1 = Pawn_1_BlackPath_GO.GetComponent<Pawn_1_BlackPath>();
 				path1.Player_1_Active = playerN == 1; path1.Player_2_Active = playerN == 2; path1.Player_3_Active = playerN == 3; path1.Player_4_Active = playerN == 4;
@@ -167,6 +164,19 @@ public class Player_MovePawn : MonoBehaviour {
 				path4.setTilePos(activePosX, activePosY);
 				path4.setNewPath(getPosition(n), dice);
 			}
+		}
+		return movablePawns(dice);
+	}
+	
+	/// <summary>
+	/// Takes the roll, and returns how many pawns can move with it.
+	/// </summary>
+	public int movablePawns(int dice){
+		diceValue = dice;
+		var movable = 0;
+		for(var n = 1; n <= 4; n++){
+			if(canMove(n, dice))
+				movable++;
 		}
 		return movable;
 	}
@@ -200,7 +210,7 @@ public class Player_MovePawn : MonoBehaviour {
 	/// </summary>
 	public void activePawn(int pawnN){
 		hidePaths();
-		GameScript_GO.GetComponent<Game>().removeEvents();
+		GameScript_GO.GetComponent<Game>().pawnChosen(pawnN);
 		
 		movingPawn = pawnN;
 		stepsLeft = getPosition(pawnN) == -1 ? 1 : diceValue;

@@ -117,6 +117,7 @@ namespace UnityEngine
 		public void SetActive(bool value) { active = value; }
 
 		public T GetComponent<T>() where T : class => components.OfType<T>().FirstOrDefault();
+		public T[] GetComponents<T>() where T : class => components.OfType<T>().ToArray();
 		public Component GetComponent(Type type) => components.FirstOrDefault(type.IsInstanceOfType);
 
 		public T AddComponent<T>() where T : Component, new() => (T)AddComponent(typeof(T));

@@ -17,6 +17,7 @@ public class Ludo
 	public Ludo(string scene = "FirstScene", params string[] prefs)
 	{
 		Environment.SetEnvironmentVariable("PLAYERPREFS_PATH", PrefsPath);
+		Environment.SetEnvironmentVariable("PHOTON_SERVER", null);
 		Language.EN = true;
 		Language.DE = Language.RU = Language.BG = false;
 		foreach (var pref in prefs)
@@ -34,6 +35,27 @@ public class Ludo
 	{
 		var ludo = new Ludo("FirstScene", "isSecondStart=true");
 		ludo.Do("wait 1.3", "tap SinglePlayBtn_GO", "wait 5");
+		return ludo;
+	}
+
+	/// <summary>The online lobby, after these other players made the room and the connection.</summary>
+	public static Ludo Lobby(int playersBefore)
+	{
+		var ludo = new Ludo("FirstScene", "isSecondStart=true");
+		ludo.Do("wait 1.3", "tap MultiplayerBtn_GO");
+		for (var i = 0; i < playersBefore; i++) ludo.Do("peer join");
+		ludo.Do("wait 2.6");
+		return ludo;
+	}
+
+	/// <summary>An online game reached from the lobby: this player first in the room (seat 1),
+	/// then the others, all ready.</summary>
+	public static Ludo OnlineGame(int others)
+	{
+		var ludo = Lobby(0);
+		ludo.Do("tap ReadyBtn_GO");
+		for (var id = 2; id <= others + 1; id++) ludo.Do("peer join", "peer " + id + " rpc setReady " + id);
+		ludo.Do("wait 6");
 		return ludo;
 	}
 
