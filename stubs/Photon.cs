@@ -1,7 +1,8 @@
 // Stand-in for Photon PUN, the outside networking plug-in, whose server is a game's server and is
 // not rebuilt: one room in this process, where IDs are given in joining order. The other players
 // are peers that the host plays (PeerJoins, PeerLeaves, PeerRpc, PeerEvent); what this player
-// sends to them is printed. The setting PHOTON_SERVER=unreachable makes the server unreachable.
+// sends to them is printed. Connecting takes ConnectTime seconds; the setting
+// PHOTON_SERVER=unreachable makes the server unreachable.
 // Callbacks reach every script of the scene by name, as PUN's do.
 using System;
 using System.Collections.Generic;
@@ -79,17 +80,23 @@ public static class PhotonNetwork
 			Engine.Call(b, method, args);
 	}
 
+	public const float ConnectTime = 0.5f;
+
 	public static bool ConnectUsingSettings(string gameVersion)
 	{
-		if (Environment.GetEnvironmentVariable("PHOTON_SERVER") == "unreachable")
+		var reachable = Environment.GetEnvironmentVariable("PHOTON_SERVER") != "unreachable";
+		Engine.After(ConnectTime, () =>
 		{
-			Engine.Say("photon server unreachable");
-			Deliver("OnFailedToConnectToPhoton", DisconnectCause.ExceptionOnConnect);
-			return false;
-		}
-		connected = true;
-		Engine.Say("photon connected");
-		Deliver("OnJoinedLobby");
+			if (!reachable)
+			{
+				Engine.Say("photon server unreachable");
+				Deliver("OnFailedToConnectToPhoton", DisconnectCause.ExceptionOnConnect);
+				return;
+			}
+			connected = true;
+			Engine.Say("photon connected");
+			Deliver("OnJoinedLobby");
+		});
 		return true;
 	}
 

@@ -48,6 +48,15 @@ namespace UnityEngine
 
 		public static void PressKey(KeyCode key) { keysDown.Add(key); }
 
+		/// <summary>Runs the action once, that many seconds of game time from now.</summary>
+		public static void After(float seconds, Action action)
+		{
+			var at = Time.time + seconds;
+			Action step = null;
+			step = () => { if (Time.time + 1e-5f < at) return; timed.Remove(step); action(); };
+			timed.Add(step);
+		}
+
 		/// <summary>One frame: Start, then Update, on active enabled behaviours, then the Invokes
 		/// and tweens that are due by the game time.</summary>
 		public static void Frame(float dt)

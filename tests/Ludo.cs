@@ -44,7 +44,7 @@ public class Ludo
 		var ludo = new Ludo("FirstScene", "isSecondStart=true");
 		ludo.Do("wait 1.3", "tap MultiplayerBtn_GO");
 		for (var i = 0; i < playersBefore; i++) ludo.Do("peer join");
-		ludo.Do("wait 2.6");
+		ludo.Do("wait 3.2");
 		return ludo;
 	}
 

@@ -199,7 +199,7 @@ public class MainMenuTests
 		var blinking = icons.Where(i => ludo.Obj(i).GetComponent<tk2dSpriteAnimator>().Playing).ToList();
 		Assert.Single(blinking);
 		ludo.Do("wait 1");
-		Assert.Empty(icons.Where(i => ludo.Obj(i).GetComponent<tk2dSpriteAnimator>().Playing));
+		Assert.DoesNotContain(icons, i => ludo.Obj(i).GetComponent<tk2dSpriteAnimator>().Playing);
 		ludo.Do("wait 1");
 		Assert.Equal(blinking, icons.Where(i => ludo.Obj(i).GetComponent<tk2dSpriteAnimator>().Playing));
 		Assert.Null(ludo.Clip("Player_EMPTY_3_GO"));

@@ -51,10 +51,11 @@ public class OnlineTests
 	[Fact]
 	public void AnUnreachableServerShowsTheFailure()
 	{
-		Environment.SetEnvironmentVariable("PHOTON_SERVER", "unreachable");
 		var ludo = new Ludo("FirstScene", "isSecondStart=true");
 		Environment.SetEnvironmentVariable("PHOTON_SERVER", "unreachable");
 		ludo.Do("wait 1.3", "tap MultiplayerBtn_GO", "wait 2.6");
+		Assert.Equal("Synchronizing...", ludo.Text("MultiplayerStatus_GO"));
+		ludo.Do("wait 0.6");
 		Assert.Equal("Failed To Connect To Server", ludo.Text("MultiplayerStatus_GO"));
 		Assert.False(ludo.Active("ReadyBtn_GO"));
 	}
