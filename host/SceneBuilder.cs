@@ -37,7 +37,8 @@ namespace Host
 		{
 			var go = Obj(objectName);
 			var s = (T)go.AddComponent(typeof(T));
-			if (s is AudioSource == false && typeof(T).GetFields(BindingFlags.Public | BindingFlags.Instance).Any(f => f.FieldType == typeof(AudioClip)) && go.GetComponent<AudioSource>() == null)
+			// A script with sounds to play has its AudioSource.
+			if (typeof(T).GetFields(BindingFlags.Public | BindingFlags.Instance).Any(f => f.FieldType == typeof(AudioClip)) && go.GetComponent<AudioSource>() == null)
 				go.AddComponent<AudioSource>();
 			scripts.Add((s, scope));
 			return s;

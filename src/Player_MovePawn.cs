@@ -67,28 +67,31 @@ public class Player_MovePawn : MonoBehaviour {
 	private int stepsLeft;
 	
 	void Start () {
-		// Turns seat 1's coordinates by 90 degrees once for each seat before this one.
 		for(var i = 0; i < 57; i++){
-			activePosX[i] = turnX(pathX[i], pathY[i]);
-			activePosY[i] = turnY(pathX[i], pathY[i]);
+			var tile = turn(pathX[i], pathY[i]);
+			activePosX[i] = tile.x;
+			activePosY[i] = tile.y;
 		}
 		for(var n = 1; n <= 4; n++){
-			homePosX[n - 1] = turnX(homeX[n - 1], homeY[n - 1]);
-			homePosY[n - 1] = turnY(homeX[n - 1], homeY[n - 1]);
+			var home = turn(homeX[n - 1], homeY[n - 1]);
+			homePosX[n - 1] = home.x;
+			homePosY[n - 1] = home.y;
 			// The pawns wait at home, shrunk until PawnsAnimation.ShowPlayers grows them.
-			pawn(n).transform.position = new Vector2(homePosX[n - 1], homePosY[n - 1]);
+			pawn(n).transform.position = home;
 			pawn(n).transform.localScale = new Vector2(0f, 0f);
 		}
 	}
 	
-	float turnX(float x, float y){
-		for(var k = 1; k < playerN; k++){ var t = x; x = -y; y = t; }
-		return x;
-	}
-	
-	float turnY(float x, float y){
-		for(var k = 1; k < playerN; k++){ var t = x; x = -y; y = t; }
-		return y;
+	/// <summary>
+	/// Turns a point of seat 1 by 90 degrees once for each seat before this one.
+	/// </summary>
+	Vector2 turn(float x, float y){
+		for(var k = 1; k < playerN; k++){
+			var t = x;
+			x = -y;
+			y = t;
+		}
+		return new Vector2(x, y);
 	}
 	
 	public int getPosition(int pawnN){

@@ -39,7 +39,6 @@ public class PhotonPlayer
 public class Room
 {
 	public int MaxPlayers;
-	public int PlayerCount => PhotonNetwork.playerList.Length;
 }
 
 public class PhotonView : Component
@@ -57,7 +56,6 @@ public static class PhotonNetwork
 	public delegate void EventCallback(byte eventCode, object content, int senderId);
 	public static EventCallback OnEventCall;
 
-	public static bool connected;
 	public static PhotonPlayer player;
 	public static Room room;
 	static readonly List<PhotonPlayer> players = new List<PhotonPlayer>();
@@ -70,7 +68,7 @@ public static class PhotonNetwork
 
 	public static void Reset()
 	{
-		OnEventCall = null; connected = false; player = null; room = null; players.Clear(); lastId = 0;
+		OnEventCall = null; player = null; room = null; players.Clear(); lastId = 0;
 	}
 
 	/// <summary>Calls a callback or RPC on every script of the scene that has it.</summary>
@@ -93,7 +91,6 @@ public static class PhotonNetwork
 				Deliver("OnFailedToConnectToPhoton", DisconnectCause.ExceptionOnConnect);
 				return;
 			}
-			connected = true;
 			Engine.Say("photon connected");
 			Deliver("OnJoinedLobby");
 		});
@@ -138,7 +135,6 @@ public static class PhotonNetwork
 	public static void Disconnect()
 	{
 		LeaveRoom();
-		connected = false;
 		Engine.Say("photon disconnected");
 	}
 

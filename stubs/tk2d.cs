@@ -66,7 +66,6 @@ public class tk2dSpriteAnimator : MonoBehaviour
 	{
 		if (!Playing || Time.time < endsAt) return;
 		Playing = false;
-		Frame = -1;
 		AnimationCompleted?.Invoke(this, CurrentClip);
 	}
 }
