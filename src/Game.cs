@@ -24,7 +24,6 @@ public class Game : MonoBehaviour {
 	public GameObject inGamePlayerLeftGame_GO;
 	
 	public AudioClip RollDiceSFX;
-	public AudioClip ButtonClickSFX;
 	
 	public bool multiplayerB;
 	
@@ -32,7 +31,8 @@ public class Game : MonoBehaviour {
 	private string[] turnCaptions = new string[4] {"inGameGreenTurn", "inGamePurpleTurn", "inGameBlueTurn", "inGameRedTurn"};
 	
 	/// <summary>
-	/// The dice, seeded with the RandomValue that the menu saved, so a game follows its seed.
+	/// The dice: in a hot-seat game seeded with the RandomValue that the menu saved, so the game
+	/// follows its seed; online unseeded, as each player throws only for their own seat.
 	/// </summary>
 	private System.Random dice;
 	

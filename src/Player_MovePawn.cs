@@ -59,8 +59,7 @@ public class Player_MovePawn : MonoBehaviour {
 	
 	private float[] activePosX = new float[57];
 	private float[] activePosY = new float[57];
-	private float[] homePosX = new float[4];
-	private float[] homePosY = new float[4];
+	private Vector2[] homePos = new Vector2[4];
 	
 	private int diceValue;
 	private int movingPawn;
@@ -73,11 +72,9 @@ public class Player_MovePawn : MonoBehaviour {
 			activePosY[i] = tile.y;
 		}
 		for(var n = 1; n <= 4; n++){
-			var home = turn(homeX[n - 1], homeY[n - 1]);
-			homePosX[n - 1] = home.x;
-			homePosY[n - 1] = home.y;
+			homePos[n - 1] = turn(homeX[n - 1], homeY[n - 1]);
 			// The pawns wait at home, shrunk until PawnsAnimation.ShowPlayers grows them.
-			pawn(n).transform.position = home;
+			pawn(n).transform.position = homePos[n - 1];
 			pawn(n).transform.localScale = new Vector2(0f, 0f);
 		}
 	}
@@ -275,7 +272,7 @@ public class Player_MovePawn : MonoBehaviour {
 			if(position < 0 || position > lastTrackPosition || trackSquare(playerN, position) != square)
 				continue;
 			setPosition(n, -1);
-			pawn(n).transform.position = new Vector2(homePosX[n - 1], homePosY[n - 1]);
+			pawn(n).transform.position = homePos[n - 1];
 			sent++;
 		}
 		return sent;
