@@ -121,7 +121,6 @@ public class AllTextFields : MonoBehaviour {
 		// supply its own spacing.
 		HelpVersion_GO.GetComponent<tk2dTextMesh>().text = Language.GetDataS("HelpVersion")+"1.0";
 		BackButton_GO.GetComponent<tk2dTextMesh>().text = Language.GetDataS("mmBackButton");
-		// exitData gets new text but is not in the Commit list below, unlike the other captions.
 		exitData_GO.GetComponent<tk2dTextMesh>().text = Language.GetDataS("exitData");
 		
 		// tk2d text meshes rebuild their geometry on Commit, so every text or scale change above
@@ -139,6 +138,7 @@ public class AllTextFields : MonoBehaviour {
 		HelpData_GO.GetComponent<tk2dTextMesh>().Commit();
 		BackButton_GO.GetComponent<tk2dTextMesh>().Commit();
 		HelpVersion_GO.GetComponent<tk2dTextMesh>().Commit();
+		exitData_GO.GetComponent<tk2dTextMesh>().Commit();
 		
 	}
 	

@@ -66,6 +66,7 @@ public class HelpPopUp : MonoBehaviour {
 	void YesButtonPressed(){
 		Debug.Log("YesButtonPressed: ");
 		
+		CancelInvoke("onAnimationComplete");
 		activeSelf = false;
 		HelpHolder_GO.SetActive(false);
 		HelpHolder_GO.transform.position = new Vector2(-18.0f, 0.0f);

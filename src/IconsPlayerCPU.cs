@@ -304,13 +304,9 @@ public class IconsPlayerCPU : MonoBehaviour {
             }
         }
 
-        // Resetting the seed before every draw makes Range return the same index on every tick, so
-        // the same slot is picked each time while the pool stays the same.
-        Random.seed = 1005;
-        // If no slot is eligible, Count is 0 and the indexing on the next line throws, which also
-        // stops the loop from being rescheduled.
+        // If no slot is eligible, randomN is 0: nothing blinks and the loop is still rescheduled.
         int randomN2 = Random.Range(0, randomNA.Count);
-        int randomN = (int)randomNA[randomN2];
+        int randomN = randomNA.Count > 0 ? (int)randomNA[randomN2] : 0;
 		
 		if (randomN == 1) {
 			// The active eyes object tells which kind of icon this slot is showing; the human

@@ -53,12 +53,13 @@ public class InGameAllTextFields : MonoBehaviour {
 		inGameRollBonus_GO.GetComponent<tk2dTextMesh>().text = Language.GetDataS ("inGameRollBonus");
 		resultWin_GO.GetComponent<tk2dTextMesh>().text = Language.GetDataS ("resultWin");
 		
-		// Only these four meshes are committed, so size changes made above to the title, player
-		// name and result title captions rely on being applied some other way.
+		LogoTitleTxt_GO.GetComponent<tk2dTextMesh>().Commit();
 		LogoDescText_GO.GetComponent<tk2dTextMesh>().Commit();
 		inGameRollBonus_GO.GetComponent<tk2dTextMesh>().Commit();
 		resultWin_GO.GetComponent<tk2dTextMesh>().Commit();
 		inGamePlayerLeftGame_GO.GetComponent<tk2dTextMesh>().Commit();
+		Player_Name_Txt_GO.GetComponent<tk2dTextMesh>().Commit();
+		resultTitle_GO.GetComponent<tk2dTextMesh>().Commit();
 	
 	}
 	

@@ -120,6 +120,9 @@ public class LanguagePopUp : MonoBehaviour {
 	
 	public void CloseButtonPressed() {
 		
+		// A close within the opening half second drops its pending onAnimationComplete, which
+		// would enable the buttons again.
+		CancelInvoke("onAnimationComplete");
 		activeSelf = false;
 		PopUpHolder_GO.SetActive(false);
 		// The holder is also moved to x = -20, off to the side, besides being deactivated;

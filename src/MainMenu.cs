@@ -152,8 +152,8 @@ public class MainMenu : Photon.MonoBehaviour {
 	private bool[] custom_Multiplayer = new bool[4] {false, false, false, false};
 	
 	/// <summary>
-	/// Counts interstitials shown since the last rewarded video. It is kept in memory and also
-	/// written to PlayerPrefs under "isVideoAdsTurn".
+	/// Counts interstitials shown since the last rewarded video. It is read from and written to
+	/// PlayerPrefs under "isVideoAdsTurn".
 	/// </summary>
 	private int videoAdsShowed;
 	
@@ -213,12 +213,14 @@ public class MainMenu : Photon.MonoBehaviour {
 
 	/// <summary>
 	/// Called by popups when they close, to hand input back to the menu. The tray buttons are
-	/// re-enabled only when the tray is open, and only the sound button that is visible.
+	/// re-enabled only when the tray is open, and only the sound button that is visible; the seats
+	/// and Play stay off while it is open, as the tray left them.
 	/// </summary>
 	public void addEventFromPopUp(){
 		
 		addEvents();
 		if(settingsB){
+			removeEventFromSettingsBtn();
 			if(soundB)
 				SoundOn_GO.GetComponent<tk2dButton>().enabled = true;
 			else
@@ -285,9 +287,7 @@ public class MainMenu : Photon.MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Turns off menu input while a popup or the exit prompt is open. Each -= must match an earlier
-	/// += in addEvents. Otherwise a later addEvents stacks a second handler, and one tap would
-	/// change the seat twice.
+	/// Turns off menu input while a popup or the exit prompt is open; addEvents turns it back on.
 	/// </summary>
 	public void removeEvents(){
 				
@@ -508,7 +508,8 @@ public class MainMenu : Photon.MonoBehaviour {
 
 	/// <summary>
 	/// When the stored count equals 5, a rewarded video is shown and the count goes back to 0. Any
-	/// other value shows an interstitial and stores the in-memory count plus one.
+	/// other value shows an interstitial and stores the stored count plus one, so the count goes on
+	/// across launches.
 	/// </summary>
 	void ShowInterstitial(){
 		if(PlayerPrefs.GetInt("isVideoAdsTurn") == 5){
@@ -518,7 +519,7 @@ public class MainMenu : Photon.MonoBehaviour {
 			ChartboostSDK.Chartboost.showRewardedVideo(ChartboostSDK.CBLocation.HomeScreen);	
 		}else{
 			Debug.Log("Chartboost.showInterstitial");
-			videoAdsShowed += 1;
+			videoAdsShowed = PlayerPrefs.GetInt("isVideoAdsTurn") + 1;
 			PlayerPrefs.SetInt("isVideoAdsTurn", videoAdsShowed);
 			ChartboostSDK.Chartboost.showInterstitial(ChartboostSDK.CBLocation.HomeScreen);	
 		}
@@ -847,8 +848,9 @@ public class MainMenu : Photon.MonoBehaviour {
 	}
 
    	/// <summary>
-   	/// Must stay in step with removeEvents and removeEventFromSettingsBtn. Every += here needs a
-   	/// matching -= before the next call, or seat taps fire twice.
+   	/// Must stay in step with removeEvents and removeEventFromSettingsBtn. Each handler is taken
+   	/// off before it is added, so a second call (the exit prompt's No while the entry's call is
+   	/// still pending) does not make a seat tap fire twice.
    	/// </summary>
    	void addEvents(){
 		
@@ -856,6 +858,10 @@ public class MainMenu : Photon.MonoBehaviour {
 			
 			Play_GO.GetComponent<tk2dButton>().enabled = true;
 			
+			Player_1_Btn.ButtonPressedEvent -= player1Pressed;
+			Player_2_Btn.ButtonPressedEvent -= player2Pressed;
+			Player_3_Btn.ButtonPressedEvent -= player3Pressed;
+			Player_4_Btn.ButtonPressedEvent -= player4Pressed;
 			Player_1_Btn.ButtonPressedEvent += player1Pressed;
 			Player_2_Btn.ButtonPressedEvent += player2Pressed;
 			Player_3_Btn.ButtonPressedEvent += player3Pressed;

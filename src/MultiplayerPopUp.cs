@@ -93,7 +93,7 @@ public class MultiplayerPopUp : MonoBehaviour {
 		iTween.MoveTo(MultiplayerBtnPlayers_GO, iTween.Hash("delay", .6f, "x", 4.22, "y", -2.82f, "time", .6f, "easetype", "easeOutBack"));
 		
 		// Invoke calls methods by name, so renaming any invoked method silently breaks it.
-		Invoke("UITransitionAudio_1", .7f);
+		Invoke("UITransitionAudio_2", .7f);
 		
 		
 		iTween.MoveTo(SinglePlayBtnBg_GO, iTween.Hash("delay", 1f, "x", 0, "time", .6f, "easetype", "easeOutBack"));
@@ -137,6 +137,10 @@ public class MultiplayerPopUp : MonoBehaviour {
 	
 	void UITransitionAudio_1 (){
 		GetComponent<AudioSource>().PlayOneShot(UITransition_1_SFX);
+	}
+	
+	void UITransitionAudio_2 (){
+		GetComponent<AudioSource>().PlayOneShot(UITransition_2_SFX);
 	}
 	
 	void UITransitionAudio_3 (){

@@ -378,8 +378,8 @@ private void startAnimation() {
 // Random.Range with ints excludes the upper bound, so this yields 1 or 2. A 1 plays the win clip
 // and a 2 plays the idle clip, giving about even odds each cycle.
 randomAnimationN = Random.Range(1,3);
-// randomPawn is set only in startWinAnimation. Until that has run it stays 0, so no branch matches
-// and no pawn is animated here. The cycle still reschedules itself every 3 seconds.
+// Each cycle picks a pawn from 1 to 4, as the win loop does.
+randomPawn = Random.Range(1,5);
 if(randomPawn == 1) {
 activePawn_1();
 }else if(randomPawn == 2) {
@@ -478,8 +478,7 @@ Pawn_4_CharacterEyes_GO.GetComponent<tk2dSpriteAnimator>().Play("CPUIdleEyesAnim
 
 
 /// <summary>
-/// Win loop that restarts the move clip on a random pawn each second. It also sets randomPawn,
-/// which the idle cycle in startAnimation later reads.
+/// Win loop that restarts the move clip on a random pawn each second.
 /// </summary>
 private void startWinAnimation() {
 // Upper bound is exclusive, so this picks a pawn from 1 to 4. The same pawn may be picked again on

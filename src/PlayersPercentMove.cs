@@ -573,7 +573,6 @@ public class PlayersPercentMove : MonoBehaviour {
 		// Clears any pending call so repeated updates do not pile up several timers.
 		CancelInvoke("invokeAnimation");
 		
-		Random.seed				=				1005;
 		// With int arguments the upper bound is excluded, so the result is 1 (win clip) or 2 (idle
 		// clip).
 		randomAnimationN		=				Random.Range(1,3);

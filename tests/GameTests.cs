@@ -20,7 +20,7 @@ public class GameTests
 		Assert.True(ludo.Obj("Player_1_GO.Pawn_2_Character_GO").GetComponent<tk2dSpriteAnimator>().Playing);
 		ludo.Do("wait 0.5");
 		Assert.Equal("(-6, -1)", Pos(ludo, "Player_1_GO.Pawn_2_Character_GO"));
-		Assert.False(ludo.Obj("Player_1_GO.Pawn_2_Character_GO").GetComponent<tk2dSpriteAnimator>().Playing);
+		Assert.Contains(new[] { 1, 2, 3, 4 }, n => ludo.Clip("Player_1_GO.Pawn_" + n + "_Character_GO") is "PlayerIdleAnimation" or "PlayerWinAnimation");
 		Assert.Equal(0, ludo.Seat(1).positionOnThePawn_2);
 
 		Assert.True(ludo.Active("inGameRollBonus_GO"));
@@ -188,8 +188,8 @@ public class GameTests
 		Assert.Equal("NONE", PlayerPrefs.GetString("Player_2"));
 		Assert.False(ludo.Active("Player_2_GO.Pawn_1_Character_GO"));
 		Assert.True(ludo.Active("Player_3_Holder_GO"));
-		Assert.Equal("CPUMoveAnimation", ludo.Clip("Player_3_GO.Pawn_1_Character_GO"));
-		Assert.Equal("PlayerMoveAnimation", ludo.Clip("Player_1_GO.Pawn_1_Character_GO"));
+		Assert.StartsWith("CPU", ludo.Clip("Player_3_GO.Pawn_1_Character_GO"));
+		Assert.StartsWith("Player", ludo.Clip("Player_1_GO.Pawn_1_Character_GO"));
 		ludo.Do("wait 1", "tap PauseBtn_GO", "tap MainMenuBtn_GO", "wait 0.1");
 		Assert.True(ludo.Said("ad banner hidden"));
 		Assert.Equal("MainMenu", Engine.LoadedScene);

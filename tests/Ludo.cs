@@ -26,6 +26,7 @@ public class Ludo
 			if (int.TryParse(kv[1], out var n)) PlayerPrefs.SetInt(kv[0], n); else PlayerPrefs.SetString(kv[0], kv[1]);
 		}
 		Engine.Writer = null;
+		UnityEngine.Random.seed = 1;
 		Program.Launch(scene);
 	}
 

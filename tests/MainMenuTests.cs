@@ -175,6 +175,19 @@ public class MainMenuTests
 		Assert.True(Engine.QuitRequested);
 	}
 
+	[Theory]
+	[InlineData("key escape|tap ExitPopUpNoBtn_GO|tap SinglePlayBtn_GO|wait 5")]
+	[InlineData("tap SinglePlayBtn_GO|wait 1.5|key escape|tap ExitPopUpNoBtn_GO|wait 5")]
+	[InlineData("tap SinglePlayBtn_GO|wait 5|tap Settings_GO|wait 0.4|key escape|tap ExitPopUpNoBtn_GO|tap Player_3_Btn_GO|tap Settings_GO|wait 0.4")]
+	public void NoOnTheExitPromptDuringTheModeChoiceTheEntryOrTheTrayLeavesASeatTapOneStep(string steps)
+	{
+		var ludo = new Ludo("FirstScene", "isSecondStart=true");
+		ludo.Do("wait 1.3");
+		ludo.Do(steps.Split('|'));
+		ludo.Do("tap Player_3_Btn_GO");
+		Assert.Equal("PLAYER", ludo.Text("Player_3_TXT_GO"));
+	}
+
 	[Fact]
 	public void MoreAsksForAppsAndTheFifthAdTurnIsARewardedVideo()
 	{
@@ -186,6 +199,9 @@ public class MainMenuTests
 		Host.Program.Wait(2.1f);
 		Assert.True(ludo.Said("ad interstitial HomeScreen"));
 		Assert.Equal(1, PlayerPrefs.GetInt("isVideoAdsTurn"));
+		Host.Program.Launch("FirstScene");
+		Host.Program.Wait(2.1f);
+		Assert.Equal(2, PlayerPrefs.GetInt("isVideoAdsTurn"));
 		ludo.Do("tap SinglePlayBtn_GO", "wait 5", "tap More_GO");
 		Assert.True(ludo.Said("ad more apps HomeScreen"));
 	}
@@ -200,8 +216,13 @@ public class MainMenuTests
 		Assert.Single(blinking);
 		ludo.Do("wait 1");
 		Assert.DoesNotContain(icons, i => ludo.Obj(i).GetComponent<tk2dSpriteAnimator>().Playing);
-		ludo.Do("wait 1");
-		Assert.Equal(blinking, icons.Where(i => ludo.Obj(i).GetComponent<tk2dSpriteAnimator>().Playing));
+		for (var tick = 0; tick < 8; tick++)
+		{
+			ludo.Do(tick == 0 ? "wait 1" : "wait 2");
+			blinking.AddRange(icons.Where(i => ludo.Obj(i).GetComponent<tk2dSpriteAnimator>().Playing));
+			Assert.Equal(tick + 2, blinking.Count);
+		}
+		Assert.Equal(icons, blinking.Distinct().OrderBy(i => i.Contains("CPU")));
 		Assert.Null(ludo.Clip("Player_EMPTY_3_GO"));
 	}
 }
