@@ -311,57 +311,57 @@ public class IconsPlayerCPU : MonoBehaviour {
 		if (randomN == 1) {
 			// The active eyes object tells which kind of icon this slot is showing; the human
 			// check comes first, then computer, then online.
-			if (GameObjectExtensions.GetActive(Player_1_UserEyes_GO)) {
+			if (Player_1_UserEyes_GO.GetActive()) {
 				Player_User_1_GO.GetComponent<tk2dSpriteAnimator>().Play("PlayerAnimation");
 				Player_1_UserEyes_GO.GetComponent<tk2dSpriteAnimator>().Play("PlayerEyesAnimation");
 			}
-			else if (GameObjectExtensions.GetActive(Player_1_CPU_Eyes_GO)) {
+			else if (Player_1_CPU_Eyes_GO.GetActive()) {
 				Player_CPU_1_GO.GetComponent<tk2dSpriteAnimator>().Play("CPUAnimation");
 				Player_1_CPU_Eyes_GO.GetComponent<tk2dSpriteAnimator>().Play("CPUEyesAnimation");
 			}
-			else if (GameObjectExtensions.GetActive(Player_Multiplayer_1_GO)) {
+			else if (Player_Multiplayer_1_GO.GetActive()) {
 				Player_Internet_1_GO.GetComponent<tk2dSpriteAnimator>().Play("PlayerAnimation");
 				Player_InternetEyes_1_GO.GetComponent<tk2dSpriteAnimator>().Play("PlayerEyesAnimation");
 			}
 		}
 		else if (randomN == 2) {
-			if (GameObjectExtensions.GetActive(Player_2_UserEyes_GO)) {
+			if (Player_2_UserEyes_GO.GetActive()) {
 				Player_User_2_GO.GetComponent<tk2dSpriteAnimator>().Play("PlayerAnimation");
 				Player_2_UserEyes_GO.GetComponent<tk2dSpriteAnimator>().Play("PlayerEyesAnimation");
 			}
-			else if (GameObjectExtensions.GetActive(Player_2_CPU_Eyes_GO)) {
+			else if (Player_2_CPU_Eyes_GO.GetActive()) {
 				Player_CPU_2_GO.GetComponent<tk2dSpriteAnimator>().Play("CPUAnimation");
 				Player_2_CPU_Eyes_GO.GetComponent<tk2dSpriteAnimator>().Play("CPUEyesAnimation");
 			}
-			else if (GameObjectExtensions.GetActive(Player_Multiplayer_2_GO)) {
+			else if (Player_Multiplayer_2_GO.GetActive()) {
 				Player_Internet_2_GO.GetComponent<tk2dSpriteAnimator>().Play("PlayerAnimation");
 				Player_InternetEyes_2_GO.GetComponent<tk2dSpriteAnimator>().Play("PlayerEyesAnimation");
 			}
 		}
 		else if (randomN == 3) {
-			if (GameObjectExtensions.GetActive(Player_3_UserEyes_GO)) {
+			if (Player_3_UserEyes_GO.GetActive()) {
 				Player_User_3_GO.GetComponent<tk2dSpriteAnimator>().Play("PlayerAnimation");
 				Player_3_UserEyes_GO.GetComponent<tk2dSpriteAnimator>().Play("PlayerEyesAnimation");
 			}
-			else if (GameObjectExtensions.GetActive(Player_3_CPU_Eyes_GO)) {
+			else if (Player_3_CPU_Eyes_GO.GetActive()) {
 				Player_CPU_3_GO.GetComponent<tk2dSpriteAnimator>().Play("CPUAnimation");
 				Player_3_CPU_Eyes_GO.GetComponent<tk2dSpriteAnimator>().Play("CPUEyesAnimation");
 			}
-			else if (GameObjectExtensions.GetActive(Player_Multiplayer_3_GO)) {
+			else if (Player_Multiplayer_3_GO.GetActive()) {
 				Player_Internet_3_GO.GetComponent<tk2dSpriteAnimator>().Play("PlayerAnimation");
 				Player_InternetEyes_3_GO.GetComponent<tk2dSpriteAnimator>().Play("PlayerEyesAnimation");
 			}
 		}
 		else if (randomN == 4) {
-			if (GameObjectExtensions.GetActive(Player_4_UserEyes_GO)) {
+			if (Player_4_UserEyes_GO.GetActive()) {
 				Player_User_4_GO.GetComponent<tk2dSpriteAnimator>().Play("PlayerAnimation");
 				Player_4_UserEyes_GO.GetComponent<tk2dSpriteAnimator>().Play("PlayerEyesAnimation");
 			}
-			else if (GameObjectExtensions.GetActive(Player_4_CPU_Eyes_GO)) {
+			else if (Player_4_CPU_Eyes_GO.GetActive()) {
 				Player_CPU_4_GO.GetComponent<tk2dSpriteAnimator>().Play("CPUAnimation");
 				Player_4_CPU_Eyes_GO.GetComponent<tk2dSpriteAnimator>().Play("CPUEyesAnimation");
 			}
-			else if (GameObjectExtensions.GetActive(Player_Multiplayer_4_GO)) {
+			else if (Player_Multiplayer_4_GO.GetActive()) {
 				Player_Internet_4_GO.GetComponent<tk2dSpriteAnimator>().Play("PlayerAnimation");
 				Player_InternetEyes_4_GO.GetComponent<tk2dSpriteAnimator>().Play("PlayerEyesAnimation");
 			}

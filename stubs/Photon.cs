@@ -177,5 +177,5 @@ public static class PhotonNetwork
 
 public static class GameObjectExtensions
 {
-	public static bool GetActive(GameObject target) => target.activeInHierarchy;
+	public static bool GetActive(this GameObject target) => target.activeInHierarchy;
 }
