@@ -187,14 +187,14 @@ public class MainMenu : Photon.MonoBehaviour {
 	/// </summary>
 	private bool soundB = true;
 	
-	/// <summary>
-	/// Random value from 1 to 9999, redrawn every frame in Update. When a single-player game
-	/// starts, its value at that moment is saved as "RandomValue".
-	/// </summary>
 	private bool randomB = true;
 	
 	private int playerID;
 	
+	/// <summary>
+	/// Random value from 1 to 9999, redrawn every frame in Update. When a single-player game
+	/// starts, its value at that moment is saved as "RandomValue".
+	/// </summary>
 	private int randomSeed_Player;
 	
 	private bool activeExitPopUpB;
